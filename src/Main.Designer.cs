@@ -1138,7 +1138,7 @@ namespace ClashZ
             do
             {
                 var wrk = LV.Items[ix];
-                if (Strings.StrComp(wrk.SubItems[4].Text, "正常終了", CompareMethod.Binary) == 0)
+                if (Strings.StrComp(wrk.SubItems[4].Text, "正常終了", CompareMethod.Binary) != 0)
                 {
                     wrk.Remove();
                 }
