@@ -77,6 +77,7 @@ namespace ClashZ
         public static string ClashRu(string FilNa, string pw, ref string W02)
         {
             string Nu = "";
+            bool Made = false;
             try
             {
                 if ((File.GetAttributes(FilNa) & FileAttributes.ReadOnly) != 0)
@@ -115,6 +116,7 @@ namespace ClashZ
                     }
                     using (var Dst = new FileStream(Nu, FileMode.CreateNew))
                     {
+                        Made = true;
                         if (Angouka)
                         {
                             Dst.Write(Head, 0, Head.Length);
@@ -142,7 +144,7 @@ namespace ClashZ
             }
             catch (Exception ex)
             {
-                if (Nu != "" && File.Exists(Nu) && File.Exists(FilNa))
+                if (Made && File.Exists(FilNa))
                 {
                     File.Delete(Nu);
                 }
